@@ -1,0 +1,6 @@
+namespace Inflate {
+internal sealed class NodePair {
+internal TreeNode First;
+internal TreeNode Second;
+}
+}

@@ -1,0 +1,12 @@
+namespace Filters.Models
+{
+	public enum FilterElementType
+	{
+		SsidOrVendor,
+		ClientVendor,
+		Mac,
+		Channel,
+		Rssi,
+		DataRate
+	}
+}

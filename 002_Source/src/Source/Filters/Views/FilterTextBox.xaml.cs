@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using RalnoVan.Infrastructure.Interfaces;
+
+namespace Filters.Views
+{
+    /// <summary>
+    /// Interaction logic for FilterTextBox.xaml
+    /// </summary>
+    public partial class FilterTextBox : ICommandSource
+    {
+        private static System.EventHandler _handler;
+
+        public static readonly DependencyProperty CommandParameterProperty =
+            DependencyProperty.Register("CommandParameter", typeof(object), typeof(FilterTextBox),
+                                        new UIPropertyMetadata(null));
+
+        public static readonly DependencyProperty CommandProperty =
+            DependencyProperty.Register("Command", typeof(ICommand), typeof(FilterTextBox),
+                                        new PropertyMetadata((obj, args) =>
+                                        {
+                                            var ctrl = (FilterTextBox)obj;
+                                            ctrl.OnCommandChanged((ICommand)args.OldValue, (ICommand)args.NewValue);
+                                        }));
+
+        public static readonly DependencyProperty CommandTargetProperty =
+            DependencyProperty.Register("CommandTarget", typeof(IInputElement), typeof(FilterTextBox), new PropertyMetadata());
+
+        public static readonly DependencyProperty DropDownListProperty = 
+            DependencyProperty.Register("DropDownList", typeof(IEnumerable<string>), typeof(FilterTextBox), new PropertyMetadata());
+
+        public static readonly DependencyProperty FirstOptionTextProperty =
+            DependencyProperty.Register("FirstOptionText", typeof(string), typeof(FilterTextBox), new PropertyMetadata());
+
+        public static DependencyProperty LabelTextProperty;
+
+        public static readonly DependencyProperty SecondOptionTextProperty =
+            DependencyProperty.Register("SecondOptionText", typeof(string), typeof(FilterTextBox), new PropertyMetadata());
+
+        public static readonly DependencyProperty ShowBoxOnlyProperty = 
+            DependencyProperty.Register("ShowBoxOnly", typeof(bool), typeof(FilterTextBox), new PropertyMetadata(false));
+
+        public static readonly DependencyProperty ValidatorProperty = 
+            DependencyProperty.Register("Validator", typeof(IValidator), typeof(FilterTextBox), new FrameworkPropertyMetadata());
+
+        public ICommand Command { get; set; }
+        public object CommandParameter { get; set; }
+        public IInputElement CommandTarget { get; set; }
+        public IEnumerable<string> DropDownList { get; set; }
+        public string FirstOptionText { get; set; }
+        public string LabelText { get; set; }
+        public string SecondOptionText { get; set; }
+
+        public bool ShowBoxOnly { get; set; }
+
+        public IValidator Validator { get; set; }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+
+class IntList
+{
+  int[] items;
+  public int this[int i] {
+    get { return items[i]; }
+  }
+  int count;
+  public int Count {
+    get { return count; }
+  }
+
+  public IntList() { items = new int[16]; }
+
+  public int Add(int value)
+  {
+    if (count == items.Length)
+    {
+      int[] grown = new int[count * 2];
+      Array.Copy(items, 0, grown, 0, count);
+      items = grown;
+    }
+    items[count] = value;
+    return count++;
+  }
+  public int[] ToArray()
+  {
+    int[] result = new int[count];
+    Array.Copy(items, 0, result, 0, count);
+    return result;
+  }
+}
+
+struct IntPair
+{
+  public int First;
+  public int Second;
+}

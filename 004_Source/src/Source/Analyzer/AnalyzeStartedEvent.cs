@@ -1,0 +1,9 @@
+using RalnoVan.Infrastructure.Events;
+using System;
+
+namespace RalnoVan.Analyzer
+{
+    public class AnalyzeStartedEvent : CompositePresentationEvent<EventArgs>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace PacketModel.Services
+{
+  public enum DateRangeValueEnum
+  {
+    StartTime,
+
+    EndTime,
+
+    Duration
+  }
+}

@@ -1,0 +1,13 @@
+namespace PacketModel
+{
+  using System.ComponentModel.Composition;
+  using Infrastructure.Interfaces;
+  using Microsoft.Practices.Prism.Events;
+  using global::PacketModel.Services;
+
+  [Export(typeof(IPacketCaptureFileOpener))]
+  public partial class PacketCaptureFileOpener : IPacketCaptureFileOpener
+  {
+    private readonly CSharpPcapParserService csw;
+  }
+}

@@ -1,0 +1,39 @@
+using System;
+
+internal class IntBuffer {
+	private int[] items;
+
+	private int count;
+
+	public int Count {
+		get {
+			return this.count;
+		}
+	}
+
+	public int this[int index] {
+		get {
+			return this.items[index];
+		}
+	}
+
+	public IntBuffer() {
+		this.items = new int[16];
+	}
+
+	public int Add(int value) {
+		if (this.count == this.items.Length) {
+			int[] array = new int[this.count * 2];
+			Array.Copy(this.items, 0, array, 0, this.count);
+			this.items = array;
+		}
+		this.items[this.count] = value;
+		return this.count++;
+	}
+
+	public int[] ToArray() {
+		int[] array = new int[this.count];
+		Array.Copy(this.items, 0, array, 0, this.count);
+		return array;
+	}
+}

@@ -1,0 +1,9 @@
+internal sealed class Node {
+	internal bool IsMarked;
+
+	internal ushort Tag;
+
+	internal Node Left;
+
+	internal Node Right;
+}

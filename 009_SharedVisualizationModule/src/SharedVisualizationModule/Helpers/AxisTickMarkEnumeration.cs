@@ -1,0 +1,9 @@
+namespace SharedVisualizationModule.Helpers
+{
+    public enum AxisTickMarkEnumeration
+    {
+        None = 0,
+        Centered = 1,
+        Bordering = 2
+    }
+}

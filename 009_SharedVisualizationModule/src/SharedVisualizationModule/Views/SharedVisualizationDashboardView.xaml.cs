@@ -1,0 +1,14 @@
+using System.Windows.Controls;
+using RalnoVan.Infrastructure.Behaviors.Filters;
+using RalnoVan.Infrastructure.Events;
+
+namespace SharedVisualizationModule.Views
+{
+    /// <summary>
+    /// Interaction logic for SharedVisualizationDashboardView.xaml
+    /// </summary>
+    public partial class SharedVisualizationDashboardView : UserControl
+    {
+
+    }
+}
