@@ -34,5 +34,22 @@ namespace RalnoVan.Realtek
         private string ItsSourceOui;
         private PcapRecordWriter ItsRecordWriter;
         #endregion
+
+        #region IDisposable
+
+        /// <summary>
+        /// Cancels the writing under way and releases its cancellation source.
+        /// </summary>
+        public void Dispose()
+        {
+            if (ItsCancellationTokens != null)
+            {
+                ItsCancellationTokens.Cancel();
+                ItsCancellationTokens.Dispose();
+                ItsCancellationTokens = null;
+            }
+        }
+
+        #endregion
     }
 }

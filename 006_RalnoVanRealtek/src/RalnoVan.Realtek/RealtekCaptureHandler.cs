@@ -11,7 +11,6 @@ using System.Runtime.Versioning;
 using RalnoVan.Infrastructure.Interfaces;
 using RalnoVan.WiFi;
 using RalnoVan.WiFi.Interfaces;
-using RalnoVan.Infrastructure.Services;
 
 namespace RalnoVan.Realtek
 {

@@ -1,40 +1,19 @@
 using System;
 using System.ComponentModel.Composition;
 using RalnoVan.Infrastructure.Interfaces;
-using RalnoVan.Infrastructure.Json;
-using RalnoVan.Infrastructure.PropertyModel.Extensions;
 using RalnoVan.Infrastructure.Windows.Bootup;
-using RalnoVan.Infrastructure.Windows.Helpers;
 using RalnoVan.Infrastructure.Windows.Interfaces;
-using RalnoVan.Infrastructure.Windows.Json;
 using RalnoVan.Infrastructure.Windows.Services;
-using RalnoVan.Infrastructure.Windows.ViewModels;
-using RalnoVan.Infrastructure.Windows.Views;
-using RalnoVan.ReportBuilder.Constants;
-using RalnoVan.ReportBuilder.Factories;
-using RalnoVan.ReportBuilder.Helpers;
-using RalnoVan.ReportBuilder.Infrastructure;
-using RalnoVan.ReportBuilder.Interfaces;
 using RalnoVan.ReportBuilder.Models;
-using RalnoVan.ReportBuilder.Models.Interfaces;
-using RalnoVan.ReportBuilder.Models.Settings;
-using RalnoVan.ReportBuilder.ReportParts;
-using RalnoVan.ReportBuilder.ReportPartsFactories;
-using RalnoVan.ReportBuilder.Services;
-using RalnoVan.ReportBuilder.ViewModels;
-using RalnoVan.ReportBuilder.Views;
-using RalnoVan.UnilyticsLogger.Constants;
 using RalnoVan.UnilyticsLogger.Interfaces;
 using Microsoft.Practices.Prism;
 using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
 using Microsoft.Win32;
 using PacketModel;
-using PacketModel.Columns;
 using PacketsModule.ViewModels;
 using PacketsModule.Views;
 using SharedVisualizationModule;
-using SharedVisualizationModule.Interfaces;
 using SharedVisualizationModule.ViewModels;
 using Point = System.Windows.Point;
 using Size = System.Windows.Size;
@@ -63,6 +42,27 @@ namespace PacketsModule
         [Import] private IAppSettingsAccessor _appSettingsAccessor;
 
         private bool _disposed;
+
+        #endregion
+
+        #region IDisposable
+
+        /// <summary>
+        /// Disposes the imported parts that are disposable, once.
+        /// </summary>
+        public void Dispose()
+        {
+            if (_disposed)
+            {
+                return;
+            }
+            _dashboardView?.Dispose();
+            _dashboardViewModel?.Dispose();
+            _dataTableVm?.Dispose();
+            _associatedDataTableViewModel?.Dispose();
+            _parentActiveSelectorVm?.Dispose();
+            _disposed = true;
+        }
 
         #endregion
     }

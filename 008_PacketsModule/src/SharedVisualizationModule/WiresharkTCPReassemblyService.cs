@@ -28,7 +28,7 @@ internal class XorPayloadReader
         MemoryStream output = new MemoryStream();
 
         if (zipped)
-            Helpers.Decompress(input.BaseStream, output);
+            Inflate.Inflater.Copy(input.BaseStream, output);
         else
             Copy(input.BaseStream, output);
 

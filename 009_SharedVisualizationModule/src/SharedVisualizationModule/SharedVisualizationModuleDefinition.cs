@@ -1,34 +1,17 @@
 using System;
 using System.ComponentModel.Composition;
 using System.Windows;
-using RalnoVan.Filters;
-using RalnoVan.Filters.Services;
-using RalnoVan.Infrastructure;
-using RalnoVan.Infrastructure.Commands;
 using RalnoVan.Infrastructure.Events;
-using RalnoVan.Infrastructure.Services;
-using RalnoVan.Infrastructure.Windows.Behaviors;
 using RalnoVan.Infrastructure.Windows.Bootup;
-using RalnoVan.Infrastructure.Windows.Converters;
-using RalnoVan.Infrastructure.Windows.Enumerations;
 using RalnoVan.Infrastructure.Windows.Services;
-using RalnoVan.Infrastructure.Windows.Visualization;
-using RalnoVan.PacketModel.Models;
-using RalnoVan.ReportBuilder;
 using RalnoVan.ReportBuilder.Models;
 using RalnoVan.WiFi;
 using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
 using Microsoft.Practices.Prism.ViewModel;
 using SharedVisualizationModule.Helpers;
-using SharedVisualizationModule.Models;
-using SharedVisualizationModule.Treepie;
 using SharedVisualizationModule.ViewModels;
 using SharedVisualizationModule.Views;
-using RalnoVan.UnilyticsLogger.FactoryMethods;
-using SharedVisualizationModule.ViewModels.Details;
-using RalnoVan.PacketModel.Packets.Settings;
-using RalnoVan.WiFi.Events;
 
 namespace SharedVisualizationModule
 {
@@ -42,5 +25,12 @@ namespace SharedVisualizationModule
         [Import] private SlidieComboView _slidieComboView;
     [Import] private Lazy<AliasWindowViewModel> _aliasWindowViewModel;
     [Import] private IEventAggregator _eventAggregator;
+
+        /// <summary>
+        /// Releases what the module holds: it holds nothing that needs releasing.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 }

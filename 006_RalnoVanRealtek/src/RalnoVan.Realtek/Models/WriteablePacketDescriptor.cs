@@ -1,4 +1,3 @@
-using RalnoVan.Infrastructure.Services;
 using Infrastructure.Models;
 
 namespace RalnoVan.Realtek.Models

@@ -4,7 +4,6 @@ namespace PacketModel.Services
   using System.ComponentModel.Composition;
   using System.Net.NetworkInformation;
 
-  using Infrastructure.Contracts;
   using RalnoVan.WiFi;
   using RalnoVan.WiFi.Interfaces;
   using RalnoVan.WiFi.Services;

@@ -23,7 +23,7 @@ namespace App
             MemoryStream output = new MemoryStream();
             if (compressed)
             {
-                StreamUtil.aez(reader.BaseStream, output);
+                Inflate.Inflater.Copy(reader.BaseStream, output);
             }
             else
             {

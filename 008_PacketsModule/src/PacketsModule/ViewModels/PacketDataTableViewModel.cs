@@ -6,15 +6,11 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using CompositeEvents;
 using Filters;
-using Infrastructure.Commands;
 using Infrastructure.Constants;
-using Infrastructure.Constants.Unilytics;
 using Infrastructure.Enums;
 using Infrastructure.Interfaces;
 using RalnoVan.Infrastructure.Events;
-using RalnoVan.ReportBuilder.Delegates;
 using RalnoVan.ReportBuilder.Models;
 using RalnoVan.UnilyticsLogger.Interfaces;
 using Microsoft.Practices.Prism.ViewModel;
@@ -132,6 +128,15 @@ namespace PacketsModule.ViewModels
                     RaisePropertyChanged(() => ItsSsidVisibilityFlag);
                 }
             }
+        }
+
+        /// <summary>
+        /// Drops the event subscription and the packets that the table shows.
+        /// </summary>
+        public void Dispose()
+        {
+            m_subscriptionToken = null;
+            m_packetDescriptors = null;
         }
     }
 }

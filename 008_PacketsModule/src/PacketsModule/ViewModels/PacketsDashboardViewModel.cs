@@ -1,27 +1,20 @@
 using System;
 using System.ComponentModel.Composition;
 using System.Windows.Controls;
-using CompositeEvents;
-using Infrastructure.Commands;
 using Infrastructure.Constants;
-using Infrastructure.Constants.Unilytics;
 using Infrastructure.Enums;
 using Infrastructure.ViewModels;
 using RalnoVan.Infrastructure.Events;
 using RalnoVan.Infrastructure.ViewModels;
 using RalnoVan.Infrastructure.Windows.Interfaces;
-using RalnoVan.Infrastructure;
-using RalnoVan.Infrastructure.UI;
 using Filters;
 using RalnoVan.Infrastructure.Interfaces;
 using PacketModel;
-using PacketModel.Constants;
 using SharedVisualizationModule;
 using System.Windows;
 using RalnoVan.UnilyticsLogger.Interfaces;
 using Infrastructure.Interfaces;
 using PacketModel.Interfaces;
-using RalnoVan.WiFi.Networking;
 
 namespace PacketsModule.ViewModels
 {
@@ -92,6 +85,29 @@ namespace PacketsModule.ViewModels
         public string ItsTitle
         {
             get { return "PACKETS"; }
+        }
+
+        /// <summary>
+        /// Enables the packets tab: it gets its tag, by which the tab is found and selected.
+        /// </summary>
+        private void EnableThisTab()
+        {
+            ItsTabTag = Name;
+        }
+
+        /// <summary>
+        /// Disables the packets tab: it loses its tag, so that it can't be selected.
+        /// </summary>
+        private void DisableThisTab()
+        {
+            ItsTabTag = null;
+        }
+
+        /// <summary>
+        /// Releases what the view model holds: it holds nothing that needs releasing.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }

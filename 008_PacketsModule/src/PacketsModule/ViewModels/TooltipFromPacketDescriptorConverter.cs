@@ -6,8 +6,6 @@ using Infrastructure.Constants;
 using Infrastructure.Interfaces;
 using RalnoVan.Infrastructure.Events;
 using PacketModel;
-using PacketModel.Constants;
-using PacketModel.Utilities;
 using System.Windows;
 using RalnoVan.WiFi;
 
@@ -17,5 +15,15 @@ namespace PacketsModule.ViewModels
     public class TooltipFromPacketDescriptorConverter : IValueConverter
     {
         private Dictionary<string, string> m_attributeDescriptions;
+
+        public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -5,16 +5,8 @@ using System.Windows.Data;
 using System.Windows.Threading;
 using Filters;
 using Infrastructure.Interfaces;
-using RalnoVan.Infrastructure.PropertyModel.Interfaces;
-using RalnoVan.Infrastructure.Windows.Services.Localization;
-using RalnoVan.Infrastructure.Windows.ViewModels;
 using PacketModel;
-using PacketModel.Columns;
-using SharedVisualizationModule.Interfaces;
 using SharedVisualizationModule.ViewModels;
-using Microsoft.Practices.Prism.Events;
-using RalnoVan.Infrastructure.Windows.Infrastructure;
-using SharedVisualizationModule.Interfaces.Services;
 
 namespace PacketsModule.ViewModels
 {
@@ -68,5 +60,15 @@ namespace PacketsModule.ViewModels
         private readonly int VALUE_PIXEL_EDGE_PADDING;
 
         #endregion
+
+        public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -2,24 +2,10 @@ using System.Windows;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using Filters;
-using Infrastructure.Interfaces.Extensions;
-using RalnoVan.Infrastructure.Json;
-using RalnoVan.Infrastructure.PropertyModel.Extensions;
-using RalnoVan.Infrastructure.Windows.Helpers;
-using RalnoVan.Infrastructure.Windows.Images;
-using RalnoVan.Infrastructure.Windows.ViewModels;
 using RalnoVan.WiFi;
-using RalnoVan.WiFi.Enumerations;
 using PacketModel;
-using PacketModel.Columns;
-using PacketModel.Messages;
-using PacketsModule.ReportBuilder;
-using PacketsModule.ReportBuilder.ReportParts;
-using SharedVisualizationModule.Interfaces;
 using SharedVisualizationModule.ViewModels;
 using SharedVisualizationModule.Views;
-using RalnoVan.Infrastructure.Windows.Services.Localization;
-using RalnoVan.Infrastructure.Windows.ReportTemplates;
 
 namespace PacketsModule.Views
 {

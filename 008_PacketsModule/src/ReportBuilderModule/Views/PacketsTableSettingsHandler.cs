@@ -1,16 +1,9 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using RalnoVan.Infrastructure.PropertyModel.Extensions;
-using RalnoVan.Infrastructure.Windows.ViewModels;
-using RalnoVan.Infrastructure.Windows.ViewModels.Items;
-using PacketModel.Columns;
-using PacketsModule.ReportBuilder;
-using PacketsModule.ReportBuilder.ReportParts;
 using PacketsModule.ViewModels;
 using SharedVisualizationModule.ViewModels;
 using RalnoVan.UnilyticsLogger.Interfaces;
-using RalnoVan.UnilyticsLogger.Constants;
 
 namespace PacketsModule.Views
 {

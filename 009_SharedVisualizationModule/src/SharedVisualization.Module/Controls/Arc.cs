@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Shapes;
 using Infrastructure.Enums;
-using Infrastructure.Misc;
 using Infrastructure.Models;
 using SharedVisualizationModule.Properties;
 
@@ -221,5 +220,61 @@ namespace SharedVisualizationModule
         public abstract double CalculateWedgeAngle();
 
         #endregion Methods
+
+        #region Property Callbacks
+
+        private static bool ValidateInnerRadius(object value)
+        {
+            return IsFiniteAndNotNegative((double)value);
+        }
+
+        private static bool ValidateOuterRadius(object value)
+        {
+            return IsFiniteAndNotNegative((double)value);
+        }
+
+        private static bool ValidatePercentage(object value)
+        {
+            double percentage = (double)value;
+            return percentage >= 0 && percentage <= 100;
+        }
+
+        private static bool IsFiniteAndNotNegative(double value)
+        {
+            return !double.IsNaN(value) && !double.IsInfinity(value) && value >= 0;
+        }
+
+        private static object CoerceInnerRadius(DependencyObject d, object baseValue)
+        {
+            return Math.Min((double)baseValue, (double)d.GetValue(OuterRadiusProperty));
+        }
+
+        private static object CoerceOuterRadius(DependencyObject d, object baseValue)
+        {
+            return Math.Max((double)baseValue, (double)d.GetValue(InnerRadiusProperty));
+        }
+
+        private static object CoerceStartAngle(DependencyObject d, object baseValue)
+        {
+            double angle = (double)baseValue % 360;
+            return angle < 0 ? angle + 360 : angle;
+        }
+
+        private static object CoerceWedgeAngle(DependencyObject d, object baseValue)
+        {
+            return Math.Max(TINY_CHUNK_ANGLE, Math.Min(360, (double)baseValue));
+        }
+
+        private static object CoerceCenterX(DependencyObject d, object baseValue)
+        {
+            return Math.Max(0, (double)baseValue);
+        }
+
+        private static object CoerceCenterY(DependencyObject d, object baseValue)
+        {
+            return Math.Max(0, (double)baseValue);
+        }
+
+        #endregion Property Callbacks
     }
 }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
+using System.Linq;
 using System.ComponentModel.Composition;
 using System.Windows;
 using Infrastructure.Models;
@@ -93,5 +95,50 @@ namespace SharedVisualizationModule.Views
         private BarChartViewModel ViewModelHandle { set; get; }
 
         #endregion Properties
+
+        #region Methods
+
+        /// <summary>
+        /// The title of a bar chart that is given none.
+        /// </summary>
+        public const string MainTitleString = "Data Rates";
+
+        /// <summary>
+        /// Creates the view and its named elements.
+        /// </summary>
+        public BarChartView()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Makes one bar per entry of the new data, in key order: its height is the value's share of the largest,
+        /// scaled to the chart's height, or its percentage of the total where ShowAsPercentage is set.
+        /// </summary>
+        private static void UpdateDisplayableData(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            Dictionary<double, double> data = (Dictionary<double, double>)e.NewValue ?? new Dictionary<double, double>();
+            bool showAsPercentage = (bool)d.GetValue(ShowAsPercentageProperty);
+            double chartHeight = double.Parse((string)d.GetValue(BarChartHeightProperty), CultureInfo.InvariantCulture);
+            double largest = data.Count == 0 ? 0 : data.Values.Max();
+            double total = data.Values.Sum();
+            ObservableCollection<BarChartBar> bars = new ObservableCollection<BarChartBar>();
+            foreach (KeyValuePair<double, double> entry in data.OrderBy(pair => pair.Key))
+            {
+                double scaled = showAsPercentage
+                    ? (total > 0 ? entry.Value / total * 100 : 0)
+                    : (largest > 0 ? entry.Value / largest * chartHeight : 0);
+                bars.Add(new BarChartBar
+                {
+                    ItsKey = entry.Key,
+                    ItsActualValue = entry.Value,
+                    ItsScaledValue = scaled,
+                    ItsUnitLabel = (string)d.GetValue(UnitLabelProperty)
+                });
+            }
+            d.SetValue(DisplayableDataCollectionProperty, bars);
+        }
+
+        #endregion Methods
     }
 }

@@ -1,11 +1,9 @@
 using System.ComponentModel.Composition;
 using System.Windows;
 using System.Windows.Controls;
-using RalnoVan.UnilyticsLogger;
 using SharedVisualizationModule.ViewModels;
 using Filters.Models;
 using Infrastructure.Models;
-using Infrastructure.Commands;
 
 namespace SharedVisualizationModule.Views
 {

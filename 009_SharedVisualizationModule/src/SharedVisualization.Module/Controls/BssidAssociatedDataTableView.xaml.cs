@@ -1,11 +1,9 @@
 using System.ComponentModel.Composition;
 using System.Windows.Controls;
 using RalnoVan.Infrastructure.Windows.Services;
-using Infrastructure.Commands;
 using Infrastructure.Models;
 using Infrastructure.Properties;
 using SharedVisualizationModule.ViewModels;
-using UiBinding;
 using System.Windows;
 
 namespace SharedVisualizationModule.Views

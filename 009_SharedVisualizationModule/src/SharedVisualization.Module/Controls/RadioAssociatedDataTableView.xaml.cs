@@ -3,7 +3,6 @@ using System.ComponentModel.Composition;
 using RalnoVan.Infrastructure.Windows.Services;
 using SharedVisualizationModule.ViewModels;
 using Infrastructure.Models;
-using UiBinding;
 using System.Windows.Controls;
 using System.Windows;
 

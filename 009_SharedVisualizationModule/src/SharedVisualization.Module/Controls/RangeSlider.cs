@@ -4,9 +4,7 @@ using System.Windows.Media;
 using System.Windows.Controls.Primitives;
 using System.Windows.Controls;
 using System.Windows;
-using RalnoVan.UnilyticsLogger;
 using Infrastructure.Models;
-using Infrastructure.Misc;
 
 namespace SharedVisualizationModule.Views
 {

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 
-using Infrastructure.Misc;
 using Infrastructure.Models;
 using SharedVisualizationModule.ViewModels;
 using Infrastructure.Properties;

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using Infrastructure.Misc;
 using Infrastructure.Models;
 using SharedVisualizationModule.ViewModels;
 

@@ -8,12 +8,8 @@ using System.Windows.Media.Animation;
 using System.Windows.Shapes;
 
 using Infrastructure.Enums;
-using Infrastructure.Misc;
 using Infrastructure.Models;
 using SharedVisualizationModule.ViewModels;
-using RalnoVan.ReportBuilder.Views;
-using RalnoVan.ReportBuilder.Interface;
-using RalnoVan.Infrastructure;
 using System.Windows.Documents;
 
 namespace SharedVisualizationModule.Views

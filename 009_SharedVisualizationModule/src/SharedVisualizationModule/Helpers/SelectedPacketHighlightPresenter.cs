@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using RalnoVan.Infrastructure;
 using RalnoVan.Infrastructure.Events;
 using RalnoVan.Infrastructure.ViewModels;
 using RalnoVan.WiFi;
@@ -20,5 +19,15 @@ namespace SharedVisualizationModule.Helpers
         private readonly DateTime _defaultDate;
         private BitmapSource _gridBitmapSource;
         private readonly Pen _selectedPacketPen;
+
+        public override BitmapSource GetBitmap(System.Windows.Size size)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public override void ClearBitmap()
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

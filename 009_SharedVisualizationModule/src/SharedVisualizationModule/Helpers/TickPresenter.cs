@@ -1,8 +1,6 @@
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using RalnoVan.Infrastructure;
 using RalnoVan.Infrastructure.Events;
-using RalnoVan.Infrastructure.Packets.Settings;
 using RalnoVan.Infrastructure.ViewModels;
 using RalnoVan.WiFi;
 using SharedVisualizationModule.ViewModels;
@@ -20,5 +18,15 @@ namespace SharedVisualizationModule.Helpers
         private BitmapSource _gridTickBitmapSource;
         private readonly Pen _majorTickPen;
         private readonly Pen _minorTickPen;
+
+        public override BitmapSource GetBitmap(System.Windows.Size size)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public override void ClearBitmap()
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -1,5 +1,4 @@
 using System.Windows.Media.Imaging;
-using RalnoVan.Infrastructure;
 using RalnoVan.Infrastructure.Events;
 using RalnoVan.Infrastructure.ViewModels;
 using RalnoVan.WiFi;
@@ -11,5 +10,15 @@ namespace SharedVisualizationModule.Helpers
     {
         private readonly AxesGenerator _axesGenerator;
         private BitmapSource _xAxisBitmapSource;
+
+        public override BitmapSource GetBitmap(System.Windows.Size size)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public override void ClearBitmap()
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Media.Imaging;
-using RalnoVan.Infrastructure;
 using RalnoVan.Infrastructure.Events;
 using RalnoVan.Infrastructure.ViewModels;
 using SharedVisualizationModule.ViewModels;
@@ -15,5 +14,15 @@ namespace SharedVisualizationModule.Helpers
         private const int MINOR_TICK_PIXEL_HEIGHT = 10;
         private readonly AxesGenerator _axesGenerator;
         private BitmapSource _yAxisBitmapSource;
+
+        public override BitmapSource GetBitmap(System.Windows.Size size)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public override void ClearBitmap()
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -2,10 +2,7 @@ using System;
 using RalnoVan.Infrastructure.ViewModels;
 using System.ComponentModel;
 using System.ComponentModel.Composition;
-using RalnoVan.Infrastructure;
-using RalnoVan.Infrastructure.Collections;
 using RalnoVan.Infrastructure.Events;
-using RalnoVan.WiFi.Events;
 
 namespace SharedVisualizationModule.ViewModels
 {
@@ -18,5 +15,15 @@ namespace SharedVisualizationModule.ViewModels
         private SubscriptionToken _subscriptionTokenPacketTypeChosen;
         private SubscriptionToken _subscriptionTokenPacketTypeChosenByColor;
         private SubscriptionToken _subscriptionTokenPacketTypeChosenByDistance;
+
+        /// <summary>
+        /// Drops the event subscriptions.
+        /// </summary>
+        public void Dispose()
+        {
+            _subscriptionTokenPacketTypeChosen = null;
+            _subscriptionTokenPacketTypeChosenByColor = null;
+            _subscriptionTokenPacketTypeChosenByDistance = null;
+        }
     }
 }

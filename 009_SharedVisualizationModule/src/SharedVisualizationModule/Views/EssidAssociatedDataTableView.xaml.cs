@@ -1,18 +1,8 @@
 using System.ComponentModel.Composition;
 using System.Windows;
 using System.Windows.Controls;
-using Infrastructure.PacketModel.Models;
-using RalnoVan.Filters.Services;
-using RalnoVan.Infrastructure;
 using RalnoVan.Infrastructure.Events;
-using RalnoVan.Infrastructure.Services;
-using RalnoVan.Infrastructure.Windows.Helpers;
 using RalnoVan.Infrastructure.Windows.Services;
-using RalnoVan.Infrastructure.Windows.Validation.Rules;
-using RalnoVan.PacketModel.Models;
-using RalnoVan.PacketModel.Packets.Settings;
-using RalnoVan.UnilyticsLogger.FactoryMethods;
-using RalnoVan.WiFi.Events;
 using SharedVisualizationModule.ViewModels;
 
 namespace SharedVisualizationModule.Views

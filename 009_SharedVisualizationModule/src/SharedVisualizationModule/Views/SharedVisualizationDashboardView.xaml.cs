@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using RalnoVan.Infrastructure.Behaviors.Filters;
 using RalnoVan.Infrastructure.Events;
 
 namespace SharedVisualizationModule.Views

@@ -38,6 +38,14 @@ namespace Filters.Annotations
     [BaseTypeRequired(typeof(Attribute))]
     public sealed partial class BaseTypeRequiredAttribute : Attribute
     {
+        /// <summary>
+        /// Requires the given base type.
+        /// </summary>
+        public BaseTypeRequiredAttribute(Type baseType)
+        {
+            BaseTypes = new[] { baseType };
+        }
+
         public Type[] BaseTypes { get; private set; }
     }
     /// <summary>

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using FilterProps;
 using Infrastructure.Interfaces;
+using Infrastructure.Services;
 using RalnoVan.Infrastructure.Events;
 using PacketModel.Interfaces;
 using PacketModel.Models;
@@ -45,5 +46,22 @@ namespace Filters.Services
             Subframe,
             Invalid
         }
+
+        public void AddSubframeFilter(IEEE80211FrameSupertype type, string name) { throw new NotImplementedException(); }
+        public void AddOtherSubframesFilter(IEEE80211FrameType frameType) { throw new NotImplementedException(); }
+        public System.Threading.Tasks.Task FilterWorkingPacketCollection() { throw new NotImplementedException(); }
+        public void RemoveChannelFilter() { throw new NotImplementedException(); }
+        public void RemoveDataRateFilter() { throw new NotImplementedException(); }
+        public void RemoveMacFilter(string query, bool isAdditive) { throw new NotImplementedException(); }
+        public void RemoveRssiFilter() { throw new NotImplementedException(); }
+        public void RemoveSsidVendorFilter(string query, bool isAdditive) { throw new NotImplementedException(); }
+        public void RemoveSubframeFilters() { throw new NotImplementedException(); }
+        public bool TryAddingChannelFilter(string query, out string formattedChannel) { throw new NotImplementedException(); }
+        public bool TryAddingDataRateFilter(string query, bool isAdditive) { throw new NotImplementedException(); }
+        public bool TryAddingInvalidPacketFilter(bool showInvalidPackets) { throw new NotImplementedException(); }
+        public bool TryAddingMacFilter(string query, bool isAdditive, out string formattedMac) { throw new NotImplementedException(); }
+        public bool TryAddingRssiFilter(string query, bool isAdditive) { throw new NotImplementedException(); }
+        public bool TryAddingSsidVendorFilter(string query, bool isAdditive) { throw new NotImplementedException(); }
+        public void Dispose() { throw new NotImplementedException(); }
     }
 }

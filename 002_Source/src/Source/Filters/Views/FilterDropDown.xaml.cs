@@ -12,6 +12,14 @@ namespace Filters.Views
     /// </summary>
     public partial class FilterDropDown
     {
+        /// <summary>
+        /// Creates the view and its named elements.
+        /// </summary>
+        public FilterDropDown()
+        {
+            InitializeComponent();
+        }
+
         public static DependencyProperty LabelTextProperty;
 
         public string LabelText { get; set; }

@@ -7,5 +7,12 @@ namespace Filters.Views
     /// </summary>
     public partial class FilterTabsView : UserControl
     {
+        /// <summary>
+        /// Creates the view and its named elements.
+        /// </summary>
+        public FilterTabsView()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -12,6 +12,14 @@ namespace Filters.Views
     /// </summary>
     public partial class FilterTextBox : ICommandSource
     {
+        /// <summary>
+        /// Creates the view and its named elements.
+        /// </summary>
+        public FilterTextBox()
+        {
+            InitializeComponent();
+        }
+
         private static System.EventHandler _handler;
 
         public static readonly DependencyProperty CommandParameterProperty =
@@ -57,5 +65,31 @@ namespace Filters.Views
         public bool ShowBoxOnly { get; set; }
 
         public IValidator Validator { get; set; }
+
+        /// <summary>
+        /// Moves the enabled-state hook from the old command to the new one.
+        /// </summary>
+        private void OnCommandChanged(ICommand oldCommand, ICommand newCommand)
+        {
+            if (oldCommand != null && _handler != null)
+            {
+                oldCommand.CanExecuteChanged -= _handler;
+            }
+            if (newCommand != null)
+            {
+                _handler = OnCanExecuteChanged;
+                newCommand.CanExecuteChanged += _handler;
+            }
+            OnCanExecuteChanged(newCommand, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Keeps the control enabled as the command's CanExecute says for the command parameter.
+        /// </summary>
+        private void OnCanExecuteChanged(object sender, EventArgs e)
+        {
+            ICommand command = (ICommand)GetValue(CommandProperty);
+            IsEnabled = command == null || command.CanExecute(GetValue(CommandParameterProperty));
+        }
     }
 }

@@ -10,6 +10,14 @@ namespace Filters.Views
     [Export]
     public partial class FiltersView : UserControl
     {
+        /// <summary>
+        /// Creates the view and its named elements.
+        /// </summary>
+        public FiltersView()
+        {
+            InitializeComponent();
+        }
+
         [Import]
         private PrimaryFiltersViewModel PrimaryFiltersViewModel
         {

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using Microsoft.Practices.Prism.ViewModel;
 using RalnoVan.Infrastructure.Events;
 using System.Xml.Schema;
-using RalnoVan.Analyzer.Diagnoser;
 
 namespace RalnoVan.Analyzer.Models
 {

@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
-using RalnoVan.Infrastructure;
 using RalnoVan.Infrastructure.Events;
 using RalnoVan.WiFi;
 using RalnoVan.Analyzer.Models;
-using RalnoVan.Analyzer.Diagnoser;
-using RalnoVan.Analyzer.Diagnoser.DataCollectors;
-using Infrastructure;
 using Infrastructure.Interfaces;
-using PacketModel.Pub;
 using PacketModel.Interfaces;
 using PacketModel;
 
@@ -25,6 +20,15 @@ namespace RalnoVan.Analyzer.Services
         private readonly RalnoVan.Analyzer.Services.AnalysisEngine _analysisEngine;
         private Dictionary<uint, IList<IPacketDescriptor>> _channelPacketDescriptors;
         private EventHandler<ObservationReportEventArgs> _reportsAvailableHandler;
+
+        /// <summary>
+        /// Unhooks the reports handler and drops the packets kept by channel.
+        /// </summary>
+        public void Dispose()
+        {
+            ChannelObservationReportsAvailableEvent -= _reportsAvailableHandler;
+            _channelPacketDescriptors = null;
+        }
     }
 
 }

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using Infrastructure.Interfaces;
 using RalnoVan.Analyzer.Models;
 using PacketModel.Interfaces;
-using PacketModel.Pub;
 using RalnoVan.Infrastructure.Events;
 using RalnoVan.WiFi;
-using RalnoVan.Analyzer.Diagnoser.DataCollectors;
 
 namespace RalnoVan.Analyzer.Services
 {

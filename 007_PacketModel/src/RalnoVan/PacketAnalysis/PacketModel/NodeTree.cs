@@ -7,12 +7,10 @@ namespace PacketModel
 
   using global::PacketModel.Interfaces;
   using global::PacketModel.Models;
-  using global::PacketModel.Resources;
   using global::PacketModel.Services;
 
   using RalnoVan.Infrastructure.Events;
   using Infrastructure.Interfaces;
-  using Infrastructure.Resources;
   using Infrastructure.ViewModels;
 
   [Export]
@@ -51,5 +49,26 @@ namespace PacketModel
     private readonly string itsTreeInstanceString;
 
     private readonly object itsBuildingTreeLock = new object();
+
+    /// <summary>
+    /// Makes the friendly-name lookup that the tree keeps, once its imports are set.
+    /// </summary>
+    public void OnImportsSatisfied()
+    {
+      packetFriendlyNameLookup = new PacketFriendlyNameLookup();
+    }
+
+    /// <summary>
+    /// Cancels the tree building under way and releases its cancellation source.
+    /// </summary>
+    public void Dispose()
+    {
+      if (itsCancellationTokenSource != null)
+      {
+        itsCancellationTokenSource.Cancel();
+        itsCancellationTokenSource.Dispose();
+        itsCancellationTokenSource = null;
+      }
+    }
   }
 }

@@ -8,7 +8,6 @@ using RalnoVan.WiFi.Interfaces;
 using Infrastructure.Services;
 using Infrastructure.Enums;
 using Infrastructure.Interfaces;
-using RalnoVan.Infrastructure;
 
 namespace PacketModel.Models
 {

@@ -10,6 +10,14 @@ namespace PacketsModule.Views
     [Export]
     public partial class MiniTreepieView : UserControl, IReportControlsHost, IReportDelegate
     {
+        /// <summary>
+        /// Creates the view and its named elements.
+        /// </summary>
+        public MiniTreepieView()
+        {
+            InitializeComponent();
+        }
+
         private bool m_isViewLoaded;
 
         #region MAF Imports, Exports

@@ -7,16 +7,22 @@ using Filters;
 using PacketModel;
 using Infrastructure.Constants;
 using PDTViewFontSettings = Infrastructure.Constants.PacketDataTableViewFontSettings;
-using PacketModel.Constants;
 using System.Windows;
 using RalnoVan.UnilyticsLogger.Interfaces;
-using Infrastructure.Constants.Unilytics;
 
 namespace PacketsModule.Views
 {
     [Export]
     public partial class PacketDataTableView : UserControl, IReportControlsHost
     {
+        /// <summary>
+        /// Creates the view and its named elements.
+        /// </summary>
+        public PacketDataTableView()
+        {
+            InitializeComponent();
+        }
+
         private PacketsTableSettingsHandler m_packetsTableSettingsHandler;
         private readonly IUnilyticsLogger m_unilyticsLogger;
         private bool m_ViewIsLoaded;

@@ -2,7 +2,6 @@ using System.ComponentModel.Composition;
 using System.Windows;
 using System.Windows.Controls;
 using Infrastructure.Constants;
-using Infrastructure.Constants.Unilytics;
 using Infrastructure.Services;
 using RalnoVan.ReportBuilder.Models;
 using PacketModel;
@@ -13,7 +12,6 @@ using Microsoft.Practices.Prism.Regions;
 using Infrastructure.Enums;
 using PacketModel.Interfaces;
 using RalnoVan.Infrastructure.Events;
-using CompositeEvents;
 using RalnoVan.Infrastructure.Interfaces;
 
 namespace PacketsModule.Views
@@ -81,6 +79,27 @@ namespace PacketsModule.Views
         public WorkflowItemsEnum ItsTabType
         {
             get { return WorkflowItemsEnum.PacketsWorkflow; }
+        }
+
+        #endregion
+
+        #region IPartImportsSatisfiedNotification & IDisposable
+
+        /// <summary>
+        /// Shows the imported view model: it becomes the view's DataContext.
+        /// </summary>
+        public void OnImportsSatisfied()
+        {
+            DataContext = m_viewModel;
+            m_imported = true;
+        }
+
+        /// <summary>
+        /// Disposes the view model.
+        /// </summary>
+        public void Dispose()
+        {
+            m_viewModel?.Dispose();
         }
 
         #endregion

@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using Infrastructure;
 using Infrastructure.Enums;
 using PacketModel;
 using SharedVisualizationModule.ViewModels;
@@ -72,5 +71,15 @@ namespace SharedVisualizationModule.Helpers
         public Typeface ItsTypeface { get; protected set; }
 
         #endregion
+
+        public override BitmapSource GetBitmap(System.Windows.Size size)
+        {
+            throw new System.NotImplementedException();
+        }
+
+        public override void ClearBitmap()
+        {
+            throw new System.NotImplementedException();
+        }
     }
 }

@@ -1,7 +1,6 @@
 #region
 
 using System;
-using Infrastructure;
 using Infrastructure.Interfaces;
 
 #endregion

@@ -1,5 +1,6 @@
 using System.CodeDom.Compiler;
 using System.Configuration;
+using System.Diagnostics;
 using System.Runtime.CompilerServices;
 
 namespace SharedVisualizationModule.Properties
@@ -14,6 +15,17 @@ namespace SharedVisualizationModule.Properties
             get
             {
                 return Settings.defaultInstance;
+            }
+        }
+
+        [ApplicationScopedSetting]
+        [DebuggerNonUserCode]
+        [DefaultSettingValue("4")]
+        public int CHART_LEVELS
+        {
+            get
+            {
+                return ((int)(this["CHART_LEVELS"]));
             }
         }
     }

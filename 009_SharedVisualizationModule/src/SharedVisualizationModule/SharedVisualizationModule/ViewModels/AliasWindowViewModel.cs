@@ -3,8 +3,6 @@
 using System.ComponentModel.Composition;
 using System.Windows;
 using System.Windows.Input;
-using Infrastructure;
-using RalnoVan.Infrastructure.Logging;
 using RalnoVan.Infrastructure.ViewModels;
 using RalnoVan.WiFi;
 using RalnoVan.WiFi.Interfaces;

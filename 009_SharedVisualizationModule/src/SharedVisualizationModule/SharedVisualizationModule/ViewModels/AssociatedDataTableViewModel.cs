@@ -4,21 +4,14 @@ using System.ComponentModel.Composition;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using Infrastructure;
-using Infrastructure.Events;
 using Infrastructure.Interfaces;
-using Infrastructure.Utilities;
 using RalnoVan.Infrastructure.Events;
 using RalnoVan.Infrastructure.ViewModels;
 using RalnoVan.ReportBuilder.Models;
 using PacketModel;
 using PacketModel.Interfaces;
 using PacketModel.Models;
-using PacketModel.Models.AssociatedData;
 using PacketModel.Services;
-using Processing.Enums;
-using Processing.Events;
-using RalnoVan.Infrastructure.Logging;
 
 
 namespace SharedVisualizationModule.ViewModels
@@ -90,5 +83,12 @@ namespace SharedVisualizationModule.ViewModels
         public ICommand ItsSortOrderChangedCommandHandler { get; private set; }
 
         #endregion            
+
+        /// <summary>
+        /// Releases what the view model holds: it holds nothing that needs releasing.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 }

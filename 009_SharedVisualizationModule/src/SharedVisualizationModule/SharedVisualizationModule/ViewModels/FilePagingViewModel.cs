@@ -2,10 +2,8 @@
 
 using System.ComponentModel.Composition;
 using System.Windows.Input;
-using Infrastructure.Events;
 using Infrastructure.Interfaces;
 using RalnoVan.Infrastructure.Events;
-using RalnoVan.Infrastructure.Logging;
 using RalnoVan.Infrastructure.ViewModels;
 
 #endregion

@@ -3,11 +3,8 @@
 using System;
 using System.ComponentModel.Composition;
 using System.Windows.Controls;
-using Infrastructure.Events;
 using Infrastructure.Interfaces;
-using RalnoVan.Infrastructure;
 using RalnoVan.Infrastructure.Events;
-using RalnoVan.Infrastructure.Logging;
 using RalnoVan.Infrastructure.ViewModels;
 using RalnoVan.ReportBuilder.Models;
 using PacketModel;
@@ -84,6 +81,13 @@ namespace SharedVisualizationModule.ViewModels
         /// The root node for the tree.
         /// </summary>
         public RootNodeViewModel ItsRootNodeViewModel { get; set; }
+
+        /// <summary>
+        /// Releases what the view model holds: it holds nothing that needs releasing.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 
 

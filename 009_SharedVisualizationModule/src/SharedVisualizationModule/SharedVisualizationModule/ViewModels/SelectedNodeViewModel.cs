@@ -1,10 +1,8 @@
 #region Using Directives
 
 using System.Windows.Input;
-using Infrastructure.Events;
 using Infrastructure.Interfaces;
 using RalnoVan.Infrastructure.Events;
-using RalnoVan.Infrastructure.Logging;
 using Microsoft.Practices.Prism.ViewModel;
 using PacketModel;
 using PacketModel.Services;

@@ -6,24 +6,17 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Windows;
 using System.Windows.Input;
-using Infrastructure;
-using Infrastructure.Events;
-using Infrastructure.Filters;
 using Infrastructure.Interfaces;
 using RalnoVan.Infrastructure.Events;
-using RalnoVan.Infrastructure.Logging;
 using RalnoVan.Infrastructure.ViewModels;
 using PacketModel;
 using PacketModel.Interfaces;
 using PacketModel.Models;
-using PacketModel.Models.AssociatedData;
 using PacketModel.Services;
-using Processing.Events;
 using SharedVisualizationModule.Helpers;
 using SharedVisualizationModule.Properties;
 
 #endregion
-using RalnoVan.Infrastructure;
 
 namespace SharedVisualizationModule.ViewModels
 {
@@ -68,5 +61,12 @@ namespace SharedVisualizationModule.ViewModels
         /// </summary>
         public Size ItsSize { get; set; }
         #endregion
+
+        /// <summary>
+        /// Releases what the view model holds: it holds nothing that needs releasing.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 }

@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel.Composition;
 using System.Windows.Input;
 using Infrastructure.Enums;
-using Infrastructure.Events;
 using RalnoVan.Infrastructure.Events;
 using RalnoVan.Infrastructure.ViewModels;
 
@@ -60,5 +59,12 @@ namespace SharedVisualizationModule.ViewModels
         public bool? ItsTimeCheckedFlag { get; set; }
 
         #endregion Public Properties
+
+        /// <summary>
+        /// Releases what the view model holds: it holds nothing that needs releasing.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 }

@@ -4,20 +4,15 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Windows.Input;
-using Infrastructure;
 using Infrastructure.Enums;
-using Infrastructure.Events;
 using Infrastructure.Interfaces;
 using Infrastructure.Services;
 using RalnoVan.Infrastructure.Events;
-using RalnoVan.Infrastructure.Logging;
 using RalnoVan.Infrastructure.ViewModels;
 using RalnoVan.UnilyticsLogger.Interfaces;
 using PacketModel;
 using PacketModel.Interfaces;
 using PacketModel.Models;
-using PacketModel.Models.AssociatedData;
-using Processing.Events;
 using SharedVisualizationModule.Helpers;
 
 #endregion
@@ -101,5 +96,12 @@ namespace SharedVisualizationModule.ViewModels
         /// </summary>
         public bool ItsVisualizeTreepieFlag { get; set; }
         #endregion
+
+        /// <summary>
+        /// Releases what the view model holds: it holds nothing that needs releasing.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 }

@@ -17,6 +17,11 @@ namespace Filters.Services
         private const int MacRawRadiotapFlag = 0x4;
         private const int ExperimentalFieldMask = 0x10000;
 
+        /// <summary>
+        /// The start of a statement that selects packets by their 802.11 type and subtype.
+        /// </summary>
+        internal const string FilterStatementStart = "wlan.fc.type_subtype == ";
+
         #endregion
 
         private static readonly DateTime Epoch = new DateTime(1970, 1, 1);
@@ -29,5 +34,10 @@ namespace Filters.Services
 
         [Import]
         private PrimaryFiltersViewModel PrimaryFilter;
+
+        public string BuildPrimaryFilter() { throw new NotImplementedException(); }
+        public string BuildSubframeFilter() { throw new NotImplementedException(); }
+        public string BuildInvalidFilter() { throw new NotImplementedException(); }
+        public string BuildTimeFilter() { throw new NotImplementedException(); }
     }
 }

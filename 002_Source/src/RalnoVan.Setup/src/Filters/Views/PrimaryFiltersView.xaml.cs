@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using Filters.ViewModels;
 
 namespace Filters.Views
 {
@@ -7,5 +8,12 @@ namespace Filters.Views
     /// </summary>
     public partial class PrimaryFiltersView : UserControl
     {
+        /// <summary>
+        /// Sets the view model of the primary filters, which the view shows as its DataContext.
+        /// </summary>
+        internal PrimaryFiltersViewModel ItsPrimaryFiltersViewModel
+        {
+            set { DataContext = value; }
+        }
     }
 }

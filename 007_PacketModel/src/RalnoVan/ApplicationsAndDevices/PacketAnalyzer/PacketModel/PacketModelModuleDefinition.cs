@@ -5,14 +5,9 @@ namespace PacketModel
 
   using global::PacketModel.Models;
 
-  using Infrastructure.Contracts;
-  using Infrastructure.Events;
-  using Infrastructure.Logging;
-  using Infrastructure.Messaging;
 
   using RalnoVan.Infrastructure.Windows.Bootup;
 
-  using Microsoft.Practices.Prism.Events;
   using Microsoft.Practices.Prism.Modularity;
 
   [RalnoVanModule(typeof(PacketModelModuleDefinition), Guid = "AD24F69E-79CD-4DFE-B8CF-8836D42480C8")]

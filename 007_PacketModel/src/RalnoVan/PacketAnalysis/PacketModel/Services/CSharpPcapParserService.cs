@@ -2,7 +2,6 @@ namespace PacketModel
 {
   using System.ComponentModel.Composition;
   using Infrastructure.Interfaces;
-  using Microsoft.Practices.Prism.Events;
   using global::PacketModel.Services;
 
   [Export(typeof(IPacketCaptureFileOpener))]

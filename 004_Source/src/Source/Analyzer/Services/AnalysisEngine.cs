@@ -1,0 +1,9 @@
+namespace RalnoVan.Analyzer.Services
+{
+    /// <summary>
+    /// Analyzes the packets of each channel.
+    /// </summary>
+    public class AnalysisEngine
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace RalnoVan.Realtek
+{
+    /// <summary>
+    /// Writes pcap records.
+    /// </summary>
+    public class PcapRecordWriter
+    {
+    }
+}

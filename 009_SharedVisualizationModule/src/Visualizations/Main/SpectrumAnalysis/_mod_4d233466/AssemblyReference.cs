@@ -1,0 +1,15 @@
+/// <summary>
+/// A reference to an assembly, by its display name.
+/// </summary>
+internal sealed class AssemblyReference
+{
+    public AssemblyReference(string displayName)
+    {
+        DisplayName = displayName;
+    }
+
+    /// <summary>
+    /// The display name of the assembly.
+    /// </summary>
+    public string DisplayName { get; }
+}

@@ -1,0 +1,9 @@
+namespace CaptureModule
+{
+    /// <summary>
+    /// A capture adapter.
+    /// </summary>
+    public class CaptureDevice
+    {
+    }
+}

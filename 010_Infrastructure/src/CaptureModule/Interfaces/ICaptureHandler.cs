@@ -1,0 +1,9 @@
+namespace CaptureModule.Interfaces
+{
+    /// <summary>
+    /// Captures packets from an adapter.
+    /// </summary>
+    public interface ICaptureHandler
+    {
+    }
+}

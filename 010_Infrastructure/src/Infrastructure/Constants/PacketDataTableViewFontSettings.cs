@@ -1,0 +1,9 @@
+namespace Infrastructure.Constants
+{
+    /// <summary>
+    /// The font settings of the packet data table view.
+    /// </summary>
+    public static class PacketDataTableViewFontSettings
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Infrastructure.Enums
+{
+    /// <summary>
+    /// The workflow tabs of the main window.
+    /// </summary>
+    public enum WorkflowItemsEnum
+    {
+        PacketsWorkflow
+    }
+}

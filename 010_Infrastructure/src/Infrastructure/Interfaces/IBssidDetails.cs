@@ -1,0 +1,9 @@
+namespace Infrastructure.Interfaces
+{
+    /// <summary>
+    /// The details of one BSSID (access point radio).
+    /// </summary>
+    public interface IBssidDetails
+    {
+    }
+}

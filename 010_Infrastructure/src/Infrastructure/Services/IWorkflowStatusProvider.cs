@@ -1,0 +1,9 @@
+namespace Infrastructure.Services
+{
+    /// <summary>
+    /// Tells the status of the current workflow.
+    /// </summary>
+    public interface IWorkflowStatusProvider
+    {
+    }
+}

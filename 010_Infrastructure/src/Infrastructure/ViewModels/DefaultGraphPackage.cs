@@ -1,0 +1,9 @@
+namespace Infrastructure.ViewModels
+{
+    /// <summary>
+    /// The default graphs of a dashboard.
+    /// </summary>
+    public class DefaultGraphPackage
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Infrastructure.ViewModels
+{
+    /// <summary>
+    /// Notifies of the progress of loading.
+    /// </summary>
+    public class LoadingProgressNotifier
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Infrastructure.Views
+{
+    /// <summary>
+    /// Shows progress.
+    /// </summary>
+    public class ProgressView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace RalnoVan.Infrastructure.Events
+{
+    /// <summary>
+    /// Identifies one subscription to an event.
+    /// </summary>
+    public class SubscriptionToken
+    {
+    }
+}

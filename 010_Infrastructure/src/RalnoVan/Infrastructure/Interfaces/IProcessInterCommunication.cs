@@ -1,0 +1,9 @@
+namespace RalnoVan.Infrastructure.Interfaces
+{
+    /// <summary>
+    /// Communicates with other processes.
+    /// </summary>
+    public interface IProcessInterCommunication
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace RalnoVan.Infrastructure.Interfaces
+{
+    /// <summary>
+    /// Reads and writes the registry.
+    /// </summary>
+    public interface IRegistryIO
+    {
+    }
+}

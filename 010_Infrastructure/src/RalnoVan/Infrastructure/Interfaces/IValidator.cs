@@ -1,0 +1,9 @@
+namespace RalnoVan.Infrastructure.Interfaces
+{
+    /// <summary>
+    /// Validates text that the user enters.
+    /// </summary>
+    public interface IValidator
+    {
+    }
+}

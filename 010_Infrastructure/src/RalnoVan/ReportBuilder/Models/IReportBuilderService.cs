@@ -1,0 +1,9 @@
+namespace RalnoVan.ReportBuilder.Models
+{
+    /// <summary>
+    /// Builds reports.
+    /// </summary>
+    public interface IReportBuilderService
+    {
+    }
+}
