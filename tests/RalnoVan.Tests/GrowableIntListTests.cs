@@ -22,7 +22,7 @@ namespace RalnoVan.Tests
         [Fact]
         public void TheThreeIntListsKeepOrderAndCountPastSixteenItems()
         {
-            var inflateList = new Inflate.IntList();
+            var inflateList = new global::Inflate.IntList();
             AssertKeepsOrderAndCount(inflateList.Add, () => inflateList.Count, i => inflateList[i], inflateList.ToArray);
 
             var cacheList = new global::IntList();
