@@ -191,15 +191,7 @@ namespace Filters.Services
         /// </summary>
         public bool TryAddingDataRateFilter(string query, bool isAdditive)
         {
-            double dataRate;
-            if (!TryParseNumber(query, out dataRate))
-            {
-                return false;
-            }
-            RemoveDataRateFilter();
-            Keep(PacketFilterType.DataRate, query.Trim(), isAdditive,
-                 isAdditive ? (Expression<Func<IPacketDescriptor, bool>>)(packet => packet.ItsDataRate >= dataRate) : packet => packet.ItsDataRate < dataRate);
-            return true;
+            return TryAddingThresholdFilter(PacketFilterType.DataRate, query, isAdditive, packet => packet.ItsDataRate);
         }
 
         /// <summary>
@@ -244,15 +236,7 @@ namespace Filters.Services
         /// </summary>
         public bool TryAddingRssiFilter(string query, bool isAdditive)
         {
-            double rssi;
-            if (!TryParseNumber(query, out rssi))
-            {
-                return false;
-            }
-            RemoveRssiFilter();
-            Keep(PacketFilterType.Rssi, query.Trim(), isAdditive,
-                 isAdditive ? (Expression<Func<IPacketDescriptor, bool>>)(packet => packet.ItsRssi >= rssi) : packet => packet.ItsRssi < rssi);
-            return true;
+            return TryAddingThresholdFilter(PacketFilterType.Rssi, query, isAdditive, packet => packet.ItsRssi);
         }
 
         /// <summary>
@@ -323,9 +307,22 @@ namespace Filters.Services
             return Expression.Lambda<Func<IPacketDescriptor, bool>>(Expression.Not(expression.Body), expression.Parameters);
         }
 
-        private static bool TryParseNumber(string query, out double number)
+        /// <summary>
+        /// Keeps the packets whose value is at or above the number of the query, or, subtractive, below it,
+        /// in place of any filter of the type before it.
+        /// </summary>
+        private bool TryAddingThresholdFilter(PacketFilterType type, string query, bool isAdditive, Expression<Func<IPacketDescriptor, double>> value)
         {
-            return double.TryParse(query, NumberStyles.Float, CultureInfo.InvariantCulture, out number);
+            double threshold;
+            if (!double.TryParse(query, NumberStyles.Float, CultureInfo.InvariantCulture, out threshold))
+            {
+                return false;
+            }
+            _itsPacketFilterDictionary.Remove(type);
+            Expression bound = Expression.Constant(threshold);
+            Expression keeps = isAdditive ? Expression.GreaterThanOrEqual(value.Body, bound) : Expression.LessThan(value.Body, bound);
+            Keep(type, query.Trim(), isAdditive, Expression.Lambda<Func<IPacketDescriptor, bool>>(keeps, value.Parameters));
+            return true;
         }
 
         #endregion
