@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using Infrastructure.Enums;
+
 namespace PacketModel
 {
     /// <summary>
@@ -5,5 +8,9 @@ namespace PacketModel
     /// </summary>
     public class PacketTimeBucket
     {
+        /// <summary>
+        /// The value of the slice for each kind of value that a treepie shows.
+        /// </summary>
+        public IDictionary<TreepieTypeEnum, double> ItsValues { get; } = new Dictionary<TreepieTypeEnum, double>();
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
+using System.Windows;
 using RalnoVan.Infrastructure.Events;
 using RalnoVan.Infrastructure.ViewModels;
 using RalnoVan.WiFi;
@@ -20,14 +21,42 @@ namespace SharedVisualizationModule.Helpers
         private BitmapSource _gridBitmapSource;
         private readonly Pen _selectedPacketPen;
 
-        public override BitmapSource GetBitmap(System.Windows.Size size)
+        /// <summary>
+        /// Hands the presenter the axes, the time of the selected packet and the pen of its line.
+        /// </summary>
+        public SelectedPacketHighlightPresenter(AxesGenerator axesGenerator, DateTime defaultDate, Pen selectedPacketPen)
         {
-            throw new System.NotImplementedException();
+            _axesGenerator = axesGenerator;
+            _defaultDate = defaultDate;
+            _selectedPacketPen = selectedPacketPen;
         }
 
+        /// <summary>
+        /// The selected packet's line, across the height at its time, nudged inside the edges.
+        /// </summary>
+        public override BitmapSource GetBitmap(Size size)
+        {
+            return Kept(ref _gridBitmapSource, size, DrawSelectedPacket);
+        }
+
+        /// <summary>
+        /// Drops the kept bitmap.
+        /// </summary>
         public override void ClearBitmap()
         {
-            throw new System.NotImplementedException();
+            _gridBitmapSource = null;
+        }
+
+        private void DrawSelectedPacket(DrawingContext context, Size size)
+        {
+            AxisDescriptor axis = _axesGenerator.ItsXAxisDescriptor;
+            if (axis == null || axis.ItsTimeDescriptor == null)
+            {
+                return;
+            }
+            double x = DrawingCalculator.XFor(axis, _defaultDate, size.Width);
+            x = Math.Max(NUDGE_FACTOR, Math.Min(size.Width - NUDGE_FACTOR, x));
+            context.DrawLine(_selectedPacketPen, new Point(x, 0), new Point(x, size.Height));
         }
     }
 }

@@ -9,6 +9,42 @@ namespace Infrastructure.Interfaces
     /// </summary>
     public interface IPacketDescriptor
     {
+        /// <summary>The time that the packet took on the air, in microseconds.</summary>
+        double ItsAirTime { get; }
+
+        /// <summary>The name of the vendor of the BSSID.</summary>
+        string ItsBssidVendorName { get; }
+
+        /// <summary>The name of the vendor of the client.</summary>
+        string ItsClientVendorName { get; }
+
+        /// <summary>The duration field of the 802.11 header, in microseconds.</summary>
+        ushort ItsDuration { get; }
+
+        /// <summary>The flags of the 802.11 frame control field.</summary>
+        byte ItsFlags { get; }
+
+        /// <summary>The receiver address.</summary>
+        IMacAddress ItsMacAddressReceiver { get; }
+
+        /// <summary>The transmitter address.</summary>
+        IMacAddress ItsMacAddressTransmitter { get; }
+
+        /// <summary>The length of the packet, in bytes.</summary>
+        uint ItsPacketLength { get; }
+
+        /// <summary>The friendly name of the receiver.</summary>
+        string ItsReceiverFriendlyName { get; }
+
+        /// <summary>The number of the packet in its capture.</summary>
+        uint ItsRowNumber { get; }
+
+        /// <summary>The time since the packet before it.</summary>
+        TimeSpan ItsTimeDelta { get; }
+
+        /// <summary>The friendly name of the transmitter.</summary>
+        string ItsTransmitterFriendlyName { get; }
+
         /// <summary>The channel that the packet was captured on.</summary>
         uint ItsChannel { get; }
 

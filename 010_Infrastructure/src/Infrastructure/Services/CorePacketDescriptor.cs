@@ -9,6 +9,42 @@ namespace Infrastructure.Services
     /// </summary>
     public class CorePacketDescriptor : IPacketDescriptor
     {
+        /// <summary>The time that the packet took on the air, in microseconds.</summary>
+        public double ItsAirTime { get; set; }
+
+        /// <summary>The name of the vendor of the BSSID.</summary>
+        public string ItsBssidVendorName { get; set; }
+
+        /// <summary>The name of the vendor of the client.</summary>
+        public string ItsClientVendorName { get; set; }
+
+        /// <summary>The duration field of the 802.11 header, in microseconds.</summary>
+        public ushort ItsDuration { get; set; }
+
+        /// <summary>The flags of the 802.11 frame control field.</summary>
+        public byte ItsFlags { get; set; }
+
+        /// <summary>The receiver address.</summary>
+        public IMacAddress ItsMacAddressReceiver { get; set; }
+
+        /// <summary>The transmitter address.</summary>
+        public IMacAddress ItsMacAddressTransmitter { get; set; }
+
+        /// <summary>The length of the packet, in bytes.</summary>
+        public uint ItsPacketLength { get; set; }
+
+        /// <summary>The friendly name of the receiver.</summary>
+        public string ItsReceiverFriendlyName { get; set; }
+
+        /// <summary>The number of the packet in its capture.</summary>
+        public uint ItsRowNumber { get; set; }
+
+        /// <summary>The time since the packet before it.</summary>
+        public TimeSpan ItsTimeDelta { get; set; }
+
+        /// <summary>The friendly name of the transmitter.</summary>
+        public string ItsTransmitterFriendlyName { get; set; }
+
         /// <summary>The channel that the packet was captured on.</summary>
         public uint ItsChannel { get; set; }
 

@@ -72,14 +72,51 @@ namespace SharedVisualizationModule.Helpers
 
         #endregion
 
+        /// <summary>
+        /// The buckets' values for ItsType, as bars from the bottom, scaled between the min and the max of that type;
+        /// one bitmap is kept for each type while its size is unchanged.
+        /// </summary>
         public override BitmapSource GetBitmap(System.Windows.Size size)
         {
-            throw new System.NotImplementedException();
+            if (ItsBitmaps == null)
+            {
+                ItsBitmaps = new Dictionary<TreepieTypeEnum, BitmapSource>();
+            }
+            BitmapSource kept;
+            ItsBitmaps.TryGetValue(ItsType, out kept);
+            ItsBitmaps[ItsType] = Kept(ref kept, size, DrawBuckets);
+            return kept;
         }
 
+        /// <summary>
+        /// Drops the kept bitmaps.
+        /// </summary>
         public override void ClearBitmap()
         {
-            throw new System.NotImplementedException();
+            ItsBitmaps = null;
+        }
+
+        private void DrawBuckets(DrawingContext context, System.Windows.Size size)
+        {
+            if (ItsPacketTimeBucket == null || ItsCount == 0)
+            {
+                return;
+            }
+            double min = ItsPacketBucketsMinDict[ItsType];
+            double span = ItsPacketBucketsMaxDict[ItsType] - min;
+            double bucketWidth = (size.Width - DrawingCalculator.LEFT_MARGIN - DrawingCalculator.RIGHT_MARGIN) / ItsCount;
+            Brush fill = FillBrush ?? new SolidColorBrush(ItsForeColor);
+            for (int index = 0; index < ItsCount; index++)
+            {
+                double value;
+                ItsPacketTimeBucket[index].ItsValues.TryGetValue(ItsType, out value);
+                double height = span > 0 ? (value - min) / span * (size.Height - BitmapOffset) : 0;
+                if (height > 0)
+                {
+                    context.DrawRectangle(fill, null, new System.Windows.Rect(DrawingCalculator.LEFT_MARGIN + index * bucketWidth,
+                                                                             size.Height - height, bucketWidth, height));
+                }
+            }
         }
     }
 }
