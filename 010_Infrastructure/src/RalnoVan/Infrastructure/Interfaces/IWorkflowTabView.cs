@@ -1,3 +1,5 @@
+using Infrastructure.Enums;
+
 namespace RalnoVan.Infrastructure.Interfaces
 {
     /// <summary>
@@ -5,5 +7,9 @@ namespace RalnoVan.Infrastructure.Interfaces
     /// </summary>
     public interface IWorkflowTabView
     {
+        /// <summary>
+        /// The workflow tab that the view is shown as.
+        /// </summary>
+        WorkflowItemsEnum ItsTabType { get; }
     }
 }
