@@ -85,6 +85,7 @@ namespace PacketsModule.ViewModels
                 ? (PacketDescriptorValueEnum)parameter
                 : (PacketDescriptorValueEnum)Enum.Parse(typeof(PacketDescriptorValueEnum), parameter.ToString());
             bool fromBssid = SameAddress(packet.ItsMacAddressSource, packet.ItsMacAddressRadio);
+            IEEE80211FrameSupertype supertype = (IEEE80211FrameSupertype)((int)packet.ItsFrame80211Type >> 4);
             switch (column)
             {
                 case PacketDescriptorValueEnum.RowNumber: return packet.ItsRowNumber;
@@ -109,11 +110,11 @@ namespace PacketsModule.ViewModels
                 case PacketDescriptorValueEnum.BssidVendor: return packet.ItsBssidVendorName;
                 case PacketDescriptorValueEnum.ClientVendor: return packet.ItsClientVendorName;
                 case PacketDescriptorValueEnum.DataRateColor: return DataRateBrush(packet.ItsDataRate);
-                case PacketDescriptorValueEnum.SubframeTypeColor: return SupertypeBrush((IEEE80211FrameSupertype)((int)packet.ItsFrame80211Type >> 4));
+                case PacketDescriptorValueEnum.SubframeTypeColor: return SupertypeBrush(supertype);
                 case PacketDescriptorValueEnum.PacketDirection:
                     return fromBssid ? "From AP" : SameAddress(packet.ItsMacAddressDestination, packet.ItsMacAddressRadio) ? "To AP" : "Other";
                 case PacketDescriptorValueEnum.Duration: return packet.ItsDuration;
-                case PacketDescriptorValueEnum.FrameType: return (IEEE80211FrameSupertype)((int)packet.ItsFrame80211Type >> 4);
+                case PacketDescriptorValueEnum.FrameType: return supertype;
                 default: return null;
             }
         }
