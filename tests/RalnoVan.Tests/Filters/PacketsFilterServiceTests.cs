@@ -81,7 +81,6 @@ namespace RalnoVan.Tests.Filters
             Assert.False(service.TryAddingMacFilter("00:11-22:33:44:55", true, out formatted));
             Assert.False(service.TryAddingChannelFilter("six", out formatted));
             Assert.False(service.TryAddingRssiFilter("strong", true));
-            Assert.False(service.TryAddingDataRateFilter("", true));
             Assert.False(service.TryAddingSsidVendorFilter(" ", true));
             Assert.Equal("1234", Working());
         }

@@ -53,24 +53,16 @@ namespace RalnoVan.Tests.Inflate
             }
         }
 
-        /// <summary>A symbol of the fixed literal/length code.</summary>
+        /// <summary>A symbol of the fixed literal/length code: a literal below 144, or 256 to 279.</summary>
         public void Fixed(int symbol)
         {
             if (symbol < 144)
             {
                 Code(0x30 + symbol, 8);
             }
-            else if (symbol < 256)
-            {
-                Code(0x190 + symbol - 144, 9);
-            }
-            else if (symbol < 280)
-            {
-                Code(symbol - 256, 7);
-            }
             else
             {
-                Code(0xC0 + symbol - 280, 8);
+                Code(symbol - 256, 7);
             }
         }
 

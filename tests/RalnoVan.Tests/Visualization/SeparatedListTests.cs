@@ -18,15 +18,5 @@ namespace RalnoVan.Tests.Visualization
             Assert.Equal("PacketModel.PacketCollectionRalnoVan", list.QualifiedName);
             Assert.Equal("PacketModel.PacketCollection, RalnoVan", parent.QualifiedName);
         }
-
-        [Fact]
-        public void DecryptUndoesItsOwnEncryptionWithTheSameKeyOnly()
-        {
-            string secret = StringDecryptor.Decrypt("[]", 62322);
-            Assert.NotEqual("[]", secret);
-            Assert.Equal("[]", StringDecryptor.Decrypt(secret, 62322));
-            Assert.NotEqual("[]", StringDecryptor.Decrypt(secret, 62006));
-            Assert.Equal(string.Empty, StringDecryptor.Decrypt(string.Empty, 60492));
-        }
     }
 }

@@ -1,9 +1,9 @@
 namespace PacketModel.Models
 {
-    /// <summary>
-    /// Holds the collections of Wi-Fi devices seen in the packets.
-    /// </summary>
-    public class WiFiDeviceCollectionsContainer
-    {
-    }
+  /// <summary>
+  /// Holds the collections of Wi-Fi devices seen in the packets.
+  /// </summary>
+  public class WiFiDeviceCollectionsContainer
+  {
+  }
 }

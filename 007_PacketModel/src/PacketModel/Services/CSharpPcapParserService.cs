@@ -1,9 +1,9 @@
 namespace PacketModel.Services
 {
-    /// <summary>
-    /// Parses pcap capture files.
-    /// </summary>
-    public class CSharpPcapParserService
-    {
-    }
+  /// <summary>
+  /// Parses pcap capture files.
+  /// </summary>
+  public class CSharpPcapParserService
+  {
+  }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Globalization;
 using RalnoVan.WiFi.Interfaces;
 
@@ -7,7 +6,7 @@ namespace RalnoVan.WiFi
     /// <summary>
     /// A six-byte MAC address.
     /// </summary>
-    public sealed class MacAddress : IMacAddress, IEquatable<MacAddress>
+    public sealed class MacAddress : IMacAddress
     {
         private const ulong ADDRESS_MASK = 0xFFFFFFFFFFFF;
 
@@ -69,26 +68,6 @@ namespace RalnoVan.WiFi
         {
             string hex = itsValue.ToString("X12", CultureInfo.InvariantCulture);
             return string.Join(":", hex.Substring(0, 2), hex.Substring(2, 2), hex.Substring(4, 2), hex.Substring(6, 2), hex.Substring(8, 2), hex.Substring(10, 2));
-        }
-
-        /// <summary>
-        /// Whether the other address is the same.
-        /// </summary>
-        public bool Equals(MacAddress other)
-        {
-            return other != null && other.itsValue == itsValue;
-        }
-
-        /// <inheritdoc/>
-        public override bool Equals(object obj)
-        {
-            return Equals(obj as MacAddress);
-        }
-
-        /// <inheritdoc/>
-        public override int GetHashCode()
-        {
-            return itsValue.GetHashCode();
         }
     }
 }
