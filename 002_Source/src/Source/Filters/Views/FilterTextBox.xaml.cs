@@ -20,7 +20,7 @@ namespace Filters.Views
             InitializeComponent();
         }
 
-        private static System.EventHandler _handler;
+        private System.EventHandler _handler;
 
         public static readonly DependencyProperty CommandParameterProperty =
             DependencyProperty.Register("CommandParameter", typeof(object), typeof(FilterTextBox),
@@ -43,7 +43,8 @@ namespace Filters.Views
         public static readonly DependencyProperty FirstOptionTextProperty =
             DependencyProperty.Register("FirstOptionText", typeof(string), typeof(FilterTextBox), new PropertyMetadata());
 
-        public static DependencyProperty LabelTextProperty;
+        public static DependencyProperty LabelTextProperty =
+            DependencyProperty.Register("LabelText", typeof(string), typeof(FilterTextBox), new PropertyMetadata());
 
         public static readonly DependencyProperty SecondOptionTextProperty =
             DependencyProperty.Register("SecondOptionText", typeof(string), typeof(FilterTextBox), new PropertyMetadata());
@@ -54,17 +55,17 @@ namespace Filters.Views
         public static readonly DependencyProperty ValidatorProperty = 
             DependencyProperty.Register("Validator", typeof(IValidator), typeof(FilterTextBox), new FrameworkPropertyMetadata());
 
-        public ICommand Command { get; set; }
-        public object CommandParameter { get; set; }
-        public IInputElement CommandTarget { get; set; }
-        public IEnumerable<string> DropDownList { get; set; }
-        public string FirstOptionText { get; set; }
-        public string LabelText { get; set; }
-        public string SecondOptionText { get; set; }
+        public ICommand Command { get => (ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
+        public object CommandParameter { get => GetValue(CommandParameterProperty); set => SetValue(CommandParameterProperty, value); }
+        public IInputElement CommandTarget { get => (IInputElement)GetValue(CommandTargetProperty); set => SetValue(CommandTargetProperty, value); }
+        public IEnumerable<string> DropDownList { get => (IEnumerable<string>)GetValue(DropDownListProperty); set => SetValue(DropDownListProperty, value); }
+        public string FirstOptionText { get => (string)GetValue(FirstOptionTextProperty); set => SetValue(FirstOptionTextProperty, value); }
+        public string LabelText { get => (string)GetValue(LabelTextProperty); set => SetValue(LabelTextProperty, value); }
+        public string SecondOptionText { get => (string)GetValue(SecondOptionTextProperty); set => SetValue(SecondOptionTextProperty, value); }
 
-        public bool ShowBoxOnly { get; set; }
+        public bool ShowBoxOnly { get => (bool)GetValue(ShowBoxOnlyProperty); set => SetValue(ShowBoxOnlyProperty, value); }
 
-        public IValidator Validator { get; set; }
+        public IValidator Validator { get => (IValidator)GetValue(ValidatorProperty); set => SetValue(ValidatorProperty, value); }
 
         /// <summary>
         /// Moves the enabled-state hook from the old command to the new one.

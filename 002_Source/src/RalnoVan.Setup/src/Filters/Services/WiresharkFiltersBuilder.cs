@@ -57,7 +57,7 @@ namespace Filters.Services
                          PrimaryFilter.ItsMacAddressList.Select(mac => "wlan.addr == " + mac));
             AddStatement(statements, IsInclusive(PrimaryFilter.ItsSsidOrVendorFilterElement),
                          PrimaryFilter.ItsSsidOrVendorList.Select(name => string.Format(CultureInfo.InvariantCulture,
-                             "wlan.ssid == \"{0}\" || wlan.sa_resolved contains \"{0}\"", name)));
+                             "wlan.ssid == \"{0}\" || wlan.sa_resolved contains \"{0}\"", name.Replace("\\", "\\\\").Replace("\"", "\\\""))));
             AddThresholdStatement(statements, PrimaryFilter.ItsRssiFilterElement, "wlan_radio.signal_dbm");
             AddThresholdStatement(statements, PrimaryFilter.ItsDataRateFilterElement, "wlan_radio.data_rate");
             return string.Join(" && ", statements);
