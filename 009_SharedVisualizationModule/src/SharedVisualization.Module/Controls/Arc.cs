@@ -80,8 +80,8 @@ namespace SharedVisualizationModule
         /// </summary>
         public double ItsCenterX
         {
-            get;
-            set;
+            get { return (double)GetValue(CenterXProperty); }
+            set { SetValue(CenterXProperty, value); }
         }
 
         /// <summary>
@@ -89,8 +89,8 @@ namespace SharedVisualizationModule
         /// </summary>
         public double ItsCenterY
         {
-            get;
-            set;
+            get { return (double)GetValue(CenterYProperty); }
+            set { SetValue(CenterYProperty, value); }
         }
 
         /// <summary>
@@ -145,8 +145,8 @@ namespace SharedVisualizationModule
 
         public double ItsInnerRadius
         {
-            get;
-            set;
+            get { return (double)GetValue(InnerRadiusProperty); }
+            set { SetValue(InnerRadiusProperty, value); }
         }
         /// <summary>
         /// Gets the is selectable flag.  If this flag is false, then no arc of this type
@@ -157,8 +157,8 @@ namespace SharedVisualizationModule
 
         public double ItsOuterRadius
         {
-            get;
-            set;
+            get { return (double)GetValue(OuterRadiusProperty); }
+            set { SetValue(OuterRadiusProperty, value); }
         }
 
         /// <summary>
@@ -168,8 +168,8 @@ namespace SharedVisualizationModule
         /// <value>The percentage.</value>
         public double ItsPercentage
         {
-            get;
-            private set;
+            get { return (double)GetValue(PercentageProperty); }
+            private set { SetValue(PercentageProperty, value); }
         }
 
         /// <summary>
@@ -187,14 +187,14 @@ namespace SharedVisualizationModule
 
         public virtual double ItsStartAngle
         {
-            get;
-            set;
+            get { return (double)GetValue(StartAngleProperty); }
+            set { SetValue(StartAngleProperty, value); }
         }
 
         public virtual double ItsWedgeAngle
         {
-            get;
-            set;
+            get { return (double)GetValue(WedgeAngleProperty); }
+            set { SetValue(WedgeAngleProperty, value); }
         }
         
         /// <summary>

@@ -57,38 +57,38 @@ namespace SharedVisualizationModule.Views
 
         public string BarChartHeight
         {
-            get;
-            set;
+            get { return (string)GetValue(BarChartHeightProperty); }
+            set { SetValue(BarChartHeightProperty, value); }
         }
 
         public Dictionary<double,double> DataDictionary
         {
-            get;
-            set;
+            get { return (Dictionary<double,double>)GetValue(DataDictionaryProperty); }
+            set { SetValue(DataDictionaryProperty, value); }
         }
 
         public ObservableCollection<BarChartBar> DisplayableDataCollection
         {
-            get;
-            set;
+            get { return (ObservableCollection<BarChartBar>)GetValue(DisplayableDataCollectionProperty); }
+            set { SetValue(DisplayableDataCollectionProperty, value); }
         }
 
         public string GraphTitle
         {
-            get; 
-            set;
+            get { return (string)GetValue(GraphTitleProperty); }
+            set { SetValue(GraphTitleProperty, value); }
         }
 
         public bool ShowAsPercentage
         {
-            get;
-            set;
+            get { return (bool)GetValue(ShowAsPercentageProperty); }
+            set { SetValue(ShowAsPercentageProperty, value); }
         }
 
         public string UnitLabel
         {
-            get;
-            set;
+            get { return (string)GetValue(UnitLabelProperty); }
+            set { SetValue(UnitLabelProperty, value); }
         }
 
         [Import]

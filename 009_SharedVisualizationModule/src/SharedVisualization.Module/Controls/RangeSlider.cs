@@ -111,38 +111,38 @@ namespace SharedVisualizationModule.Views
 
         public double Maximum
         {
-            get;
-            set;
+            get { return (double)GetValue(MaximumProperty); }
+            set { SetValue(MaximumProperty, value); }
         }
 
         public double Minimum
         {
-            get;
-            set;
+            get { return (double)GetValue(MinimumProperty); }
+            set { SetValue(MinimumProperty, value); }
         }
 
         public double MinimumRangeSpan
         {
-            get;
-            set;
+            get { return (double)GetValue(MinimumRangeSpanProperty); }
+            set { SetValue(MinimumRangeSpanProperty, value); }
         }
 
         public double RangeEnd
         {
-            get;
-            set;
+            get { return (double)GetValue(RangeEndProperty); }
+            set { SetValue(RangeEndProperty, value); }
         }
 
         public double RangeStart
         {
-            get;
-            set;
+            get { return (double)GetValue(RangeStartProperty); }
+            set { SetValue(RangeStartProperty, value); }
         }
 
         public SolidColorBrush TintColor
         {
-            get;
-            set;
+            get { return (SolidColorBrush)GetValue(TintColorProperty); }
+            set { SetValue(TintColorProperty, value); }
         }
         #endregion Properties
 

@@ -30,7 +30,7 @@ namespace SharedVisualizationModule.Helpers
 
             // most of my visualization works weird. This switch statement ensures my arcs return
             // what I need them to while not breaking the other visualizations.
-            switch (arcData.ItsArcName)
+            switch (arcData?.ItsArcName)
             {
                 case TreepieArcNameConstant.PACKET_MANAGEMENT_ARC:            
                 case TreepieArcNameConstant.DATA_FRAME_RXED_ARC:
