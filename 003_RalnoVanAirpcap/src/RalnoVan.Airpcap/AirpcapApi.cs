@@ -12,10 +12,10 @@ namespace RalnoVan.Airpcap
         internal extern static uint WaitForSingleObject(IntPtr hHandle, uint dwMilliseconds);
 
         [DllImport("kernel32")]
-        public extern static bool FreeLibrary(int hLibModule);
+        public extern static bool FreeLibrary(IntPtr hLibModule);
 
         [DllImport("kernel32", CharSet = CharSet.Auto)]
-        public extern static int LoadLibrary(string lpLibFileName);
+        public extern static IntPtr LoadLibrary(string lpLibFileName);
 
         #endregion
 
@@ -64,7 +64,7 @@ namespace RalnoVan.Airpcap
         internal extern static int PcapSetDatalink(nint p, int dlt);
 
         [DllImport("wpcap.dll", EntryPoint = "pcap_lib_version", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        internal extern static StringBuilder PcapLibVersion();
+        internal extern static nint PcapLibVersion();
 
         #endregion
 
@@ -101,7 +101,7 @@ namespace RalnoVan.Airpcap
 
         [DllImport("airpcap.dll", EntryPoint = "AirpcapGetDeviceChannelEx", CallingConvention = CallingConvention.Cdecl)]
         [return: MarshalAs(UnmanagedType.Bool)]
-        internal extern static bool AirpcapGetDeviceChannelEx(nint AdapterHandle, ref nint Info);
+        internal extern static bool AirpcapGetDeviceChannelEx(nint AdapterHandle, ref ChannelInfo Info);
 
         [DllImport("airpcap.dll", EntryPoint = "AirpcapSetFcsPresence", CallingConvention = CallingConvention.Cdecl)]
         [return: MarshalAs(UnmanagedType.Bool)]
@@ -134,6 +134,7 @@ namespace RalnoVan.Airpcap
         {
             public uint Frequency;
             public sbyte ExtChannel;
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)]
             public byte[] ExtraData;
         };
         [StructLayout(LayoutKind.Sequential)]
