@@ -31,6 +31,7 @@ namespace PacketsModule.Views
         private IEventAggregator m_eventAggregator;
         private IAppSettingsAccessor m_appSettings;
         private bool m_imported;
+        private bool m_isActive;
         private PacketsDashboardViewModel m_viewModel;
 
         public static readonly DependencyProperty ProcessingActiveFlagProperty =
@@ -72,7 +73,18 @@ namespace PacketsModule.Views
 
         #region MAF Exports
 
-        public bool IsActive { get; set; }
+        public bool IsActive
+        {
+            get { return m_isActive; }
+            set
+            {
+                if (m_isActive != value)
+                {
+                    m_isActive = value;
+                    IsActiveChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+        }
 
         public event EventHandler IsActiveChanged;
 
