@@ -1,0 +1,5 @@
+namespace FilterProps {
+    public class FilterService<T> {
+        private readonly FilterCollection<T> filters;
+    }
+}

@@ -1,0 +1,6 @@
+namespace Inflate {
+    internal struct HuffmanEntry {
+        public int Symbol;
+        public int Value;
+    }
+}
