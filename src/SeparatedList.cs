@@ -3,14 +3,14 @@ using System.Text;
 
 internal sealed class SeparatedList : WrapperTypeReference
 {
-    private int numparams;
+    private int rank;
 
-    public int ItemCount => numparams;
+    public int ItemCount => rank;
 
-    public SeparatedList(TypeReference parent, int myData)
+    public SeparatedList(TypeReference parent, int rank)
         : base(parent)
     {
-        numparams = myData;
+        this.rank = rank;
     }
 
     public override TypeKind Kind => TypeKind.Array;
@@ -23,9 +23,9 @@ internal sealed class SeparatedList : WrapperTypeReference
     {
         StringBuilder stringBuilder = new StringBuilder();
         stringBuilder.Append(StringDecryptor.Decrypt("", 62322));
-        for (int num = 0; num < numparams; num++)
+        for (int index = 0; index < rank; index++)
         {
-            if (num < numparams - 1)
+            if (index < rank - 1)
             {
                 stringBuilder.Append(StringDecryptor.Decrypt("", 63712));
             }

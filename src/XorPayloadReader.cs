@@ -41,11 +41,10 @@ internal class XorPayloadReader
         byte[] buffer = new byte[4096];
         while (true)
         {
-            byte[] bytes = buffer;
-            int count = stream.Read(bytes, 0, bytes.Length);
+            int count = stream.Read(buffer, 0, buffer.Length);
             if (count <= 0)
                 return;
-            output.Write(bytes, 0, count);
+            output.Write(buffer, 0, count);
         }
     }
 }

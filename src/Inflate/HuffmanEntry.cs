@@ -1,6 +1,6 @@
 namespace Inflate {
     internal struct HuffmanEntry {
-        public int Symbol;
-        public int Value;
+        public int Code;
+        public int Length;
     }
 }

@@ -1,7 +1,7 @@
 namespace Inflate {
 internal sealed class TreeNode {
-internal bool IsRed;
-internal ushort Height;
+internal bool IsLeaf;
+internal ushort Symbol;
 internal TreeNode Left;
 internal TreeNode Right;
 }
