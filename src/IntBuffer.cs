@@ -23,17 +23,17 @@ internal class IntBuffer {
 
 	public int Add(int value) {
 		if (this.count == this.items.Length) {
-			int[] array = new int[this.count * 2];
-			Array.Copy(this.items, 0, array, 0, this.count);
-			this.items = array;
+			int[] grown = new int[this.count * 2];
+			Array.Copy(this.items, 0, grown, 0, this.count);
+			this.items = grown;
 		}
 		this.items[this.count] = value;
 		return this.count++;
 	}
 
 	public int[] ToArray() {
-		int[] array = new int[this.count];
-		Array.Copy(this.items, 0, array, 0, this.count);
-		return array;
+		int[] result = new int[this.count];
+		Array.Copy(this.items, 0, result, 0, this.count);
+		return result;
 	}
 }

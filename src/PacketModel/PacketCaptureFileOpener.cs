@@ -7,6 +7,6 @@ namespace PacketModel
   [Export(typeof(IPacketCaptureFileOpener))]
   public partial class PacketCaptureFileOpener : IPacketCaptureFileOpener
   {
-    private readonly CSharpPcapParserService csw;
+    private readonly CSharpPcapParserService parserService;
   }
 }

@@ -119,7 +119,7 @@ namespace RalnoVan.Realtek
             internal uint Sequence;
         }
 
-        [StructLayout(LayoutKind.Sequential, Size = 4)]
+        [StructLayout(LayoutKind.Sequential, Size = ByteQuadLength)]
         private struct ByteQuad
         {
             internal byte First;
